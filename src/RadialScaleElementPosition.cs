@@ -1,0 +1,3 @@
+namespace DevExpress.Maui.Gauges.Internal {
+    enum RadialScaleElementPosition { Center, Inside, Outside }
+}
