@@ -26,8 +26,8 @@ namespace DevExpress.Maui.Gauges.Internal {
             // The needle box is a square of PathRect width times scale, centred on Pivot, so
             // rotation about Pivot keeps it centred.
             ActualPosition = new SKRect(Pivot.X - size, Pivot.Y - size, Pivot.X + size, Pivot.Y + size).Standardized;
-            float pointerStartX = ActualPosition.Left - PathRect.Left * scale;
-            float pointerStartY = ActualPosition.Top - PathRect.Top * scale;
+            float pointerStartX = ActualPosition.Left - PathRect.Left;
+            float pointerStartY = ActualPosition.Top - PathRect.Top;
             SKPath dxPath = new SKPath();
             // Order matters: scale about PathRect's top-left, move that corner to the box corner,
             // then rotate about Pivot.
