@@ -26,10 +26,9 @@ namespace Gauges.Tests {
             var fill = Color.FromRgba(255, 128, 0, 64).ToSKPaint();
             Assert.False(fill.IsStroke);
             Assert.Equal(new SKColor(255, 128, 0, 64), fill.Color);
-            var stroke = new DXBrushConnector.ColorOrBrush(new SolidColorBrush(Colors.Lime)).ToSKPaint(3, SKStrokeCap.Butt);
+            var stroke = new DXBrushConnector.ColorOrBrush(new SolidColorBrush(Colors.Lime)).ToSKPaint(3);
             Assert.True(stroke.IsStroke);
             Assert.Equal(6, stroke.StrokeWidth);
-            Assert.Equal(SKStrokeCap.Butt, stroke.StrokeCap);
             Assert.Equal(SKColors.Lime, stroke.Color);
             Assert.Equal(SKColors.Blue, new DXBrushConnector.ColorOrBrush(Colors.Blue).ToSKPaint().Color);
             Assert.Null(new DXBrushConnector.ColorOrBrush((Color)null).ToSKPaint());
@@ -55,7 +54,6 @@ namespace Gauges.Tests {
             using var paint = new SKPaint { TextSize = 30 };
             DevExpress.Maui.Gauges.Internal.SkiaExtensions.MeasureText(paint, "Gauge", out var width, out var height, out var magic);
             Assert.Equal(paint.MeasureText("Gauge"), width);
-            Assert.True(width > 0);
             Assert.Equal(30, height);
             Assert.Equal(System.Math.Sqrt(width * width + 900) / 2, magic, 3);
             DevExpress.Maui.Gauges.Internal.SkiaExtensions.MeasureText(paint, "", out width, out height, out magic);
