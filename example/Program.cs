@@ -5,6 +5,7 @@ using Microsoft.Maui;
 using Microsoft.Maui.Controls;
 using Microsoft.Maui.Graphics;
 using SkiaSharp;
+using System;
 using System.IO;
 
 // Draws a gauge showing 70 of 100 to a PNG: the first argument, else gauge.png.
@@ -15,13 +16,15 @@ var pivot = new SKPoint(area.MidX, area.MidY);
 double value = 70;
 var ring = new RadialScale { Pivot = pivot, Position = (95, 105), Size = 10, ZeroAngle = 135, SweepAngle = 270 };
 ring.Paint = Colors.LightGray.ToSKPaint(ring.Size, SKStrokeCap.Butt);
-var range = new RadialScale { Pivot = pivot, Size = 6, SweepAngle = 270 * value / 100 };
+// The value's angle from the start of the ring, read whenever the needle is drawn.
+Func<double> valueAngle = () => ring.SweepAngle * value / 100;
+var range = new RadialScale { Pivot = pivot, Size = 6, SweepAngle = valueAngle() };
 range.LayoutElementRelativeToElementWithOffset(ring, 4, RadialScaleElementPosition.Inside);
 var stops = new GradientStopCollection { new GradientStop(Colors.Green, 0), new GradientStop(Colors.Red, 1) };
 range.Paint = new LinearGradientBrush(stops, new Point(area.Left, 0), new Point(area.Right, 0)).ToSKPaint(range.Size);
 ring.RangeIndicators.Add(range);
 var path = SKPath.ParseSvgPathData("M0 -4 L40 0 L0 4 Z");
-var needle = new NeedleScaleElement(80, 0, () => 270 * value / 100, path, new SKRect(-40, -40, 40, 40)) { Pivot = pivot };
+var needle = new NeedleScaleElement(80, 0, valueAngle, path, new SKRect(-40, -40, 40, 40)) { Pivot = pivot };
 needle.Paint = new DXBrushConnector.ColorOrBrush(Colors.DarkRed).ToSKPaint();
 needle.LayoutElementRelativeToElementWithOffset(ring, 0);
 ring.Markers.Add(needle);
