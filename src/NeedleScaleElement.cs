@@ -28,7 +28,7 @@ namespace DevExpress.Maui.Gauges.Internal {
             ActualPosition = new SKRect(Pivot.X - size, Pivot.Y - size, Pivot.X + size, Pivot.Y + size).Standardized;
             float pointerStartX = ActualPosition.Left - PathRect.Left;
             float pointerStartY = ActualPosition.Top - PathRect.Top;
-            SKPath dxPath = new SKPath();
+            using SKPath dxPath = new SKPath();
             // Order matters: scale about PathRect's top-left, move that corner to the box corner,
             // then rotate about Pivot.
             SKMatrix scaleMatrix = SKMatrix.CreateScale(scale, scale, PathRect.Left, PathRect.Top);
@@ -40,8 +40,9 @@ namespace DevExpress.Maui.Gauges.Internal {
             // The clone is disposed after drawing, so the shared Paint keeps its own shader
             // untouched.
             using var paint = Paint.Clone();
-            if (Paint.Shader != null)
-                paint.Shader = Paint.Shader.WithLocalMatrix(rotateMatrix.PreConcat(translateMatrix).PreConcat(scaleMatrix));
+            using var shader = Paint.Shader?.WithLocalMatrix(rotateMatrix.PreConcat(translateMatrix).PreConcat(scaleMatrix));
+            if (shader != null)
+                paint.Shader = shader;
             canvas.DrawPath(dxPath, paint);
         }
     }
