@@ -74,9 +74,9 @@ namespace DevExpress.Maui.Gauges.Internal {
                 var colors = new SKColor[trueBrush.GradientStops.Count];
                 var positions = new float[trueBrush.GradientStops.Count];
                 int index = 0;
-                foreach (GradientStop gradiest in trueBrush.GradientStops) {
-                    colors[index] = gradiest.Color.ToSKColor();
-                    positions[index] = gradiest.Offset;
+                foreach (GradientStop gradientStop in trueBrush.GradientStops) {
+                    colors[index] = gradientStop.Color.ToSKColor();
+                    positions[index] = gradientStop.Offset;
                     index++;
                 }
                 // Center and Radius are passed as given, with no scaling by Density or by the
@@ -88,9 +88,9 @@ namespace DevExpress.Maui.Gauges.Internal {
                 var colors = new SKColor[trueBrush.GradientStops.Count];
                 var positions = new float[trueBrush.GradientStops.Count];
                 int index = 0;
-                foreach (GradientStop gradiest in trueBrush.GradientStops) {
-                    colors[index] = gradiest.Color.ToSKColor();
-                    positions[index] = gradiest.Offset;
+                foreach (GradientStop gradientStop in trueBrush.GradientStops) {
+                    colors[index] = gradientStop.Color.ToSKColor();
+                    positions[index] = gradientStop.Offset;
                     index++;
                 }
                 paint.Shader = SKShader.CreateLinearGradient(trueBrush.StartPoint.ToSKPoint(), trueBrush.EndPoint.ToSKPoint(), colors, positions, SKShaderTileMode.Clamp);
