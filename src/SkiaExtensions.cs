@@ -22,18 +22,18 @@ namespace DevExpress.Maui.Gauges.Internal {
                 markerElement.Draw(canvas);
         }
         /// <summary>
-        /// magicNumber is half the diagonal of the text box; for example width 40 and height 30
+        /// halfDiagonal is half the text box's diagonal; for example width 40 and height 30
         /// give 25. Null or empty text gives all zeros.
         /// </summary>
-        internal static void MeasureText(SKPaint paint, string value, out float textWidth, out float textHeight, out float magicNumber) {
+        internal static void MeasureText(SKPaint paint, string value, out float textWidth, out float textHeight, out float halfDiagonal) {
             if (String.IsNullOrEmpty(value)) {
-                textWidth = textHeight = magicNumber = 0;
+                textWidth = textHeight = halfDiagonal = 0;
             } else {
                 textWidth = paint.MeasureText(value);
                 textHeight = paint.TextSize;
                 // Computes the radius of a circle around the text that stays clear of it at any
                 // rotation.
-                magicNumber = (float)Math.Sqrt(textHeight * textHeight + textWidth * textWidth) / 2;
+                halfDiagonal = (float)Math.Sqrt(textHeight * textHeight + textWidth * textWidth) / 2;
             }
         }
         /// <summary>

@@ -52,12 +52,12 @@ namespace Gauges.Tests {
         [Fact]
         public void MeasureTextGivesWidthSizeAndHalfDiagonal() {
             using var paint = new SKPaint { TextSize = 30 };
-            DevExpress.Maui.Gauges.Internal.SkiaExtensions.MeasureText(paint, "Gauge", out var width, out var height, out var magic);
+            DevExpress.Maui.Gauges.Internal.SkiaExtensions.MeasureText(paint, "Gauge", out var width, out var height, out var halfDiagonal);
             Assert.Equal(paint.MeasureText("Gauge"), width);
             Assert.Equal(30, height);
-            Assert.Equal(System.Math.Sqrt(width * width + 900) / 2, magic, 3);
-            DevExpress.Maui.Gauges.Internal.SkiaExtensions.MeasureText(paint, "", out width, out height, out magic);
-            Assert.Equal(new[] { 0f, 0f, 0f }, new[] { width, height, magic });
+            Assert.Equal(System.Math.Sqrt(width * width + 900) / 2, halfDiagonal, 3);
+            DevExpress.Maui.Gauges.Internal.SkiaExtensions.MeasureText(paint, "", out width, out height, out halfDiagonal);
+            Assert.Equal(new[] { 0f, 0f, 0f }, new[] { width, height, halfDiagonal });
         }
     }
 }
